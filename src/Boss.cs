@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty, so this component has no behaviour of its own.
+/// </summary>
+public class Boss : MonoBehaviour {
+
+	void Start () {
+	}
+	
+	void Update () {
+	}
+}
