@@ -27,7 +27,7 @@ public class PanelWaiting : MonoBehaviour {
                 // Clearing isCounting below makes this run once per InitWaitingPanel call.
                 if (CommonUtil.collectingStuff.GetComponentInChildren<AimInvokeStuff>() != null)
                 {
-                    CommonUtil.collectingStuff.GetComponentInChildren<AimInvokeStuff>().f();
+                    CommonUtil.collectingStuff.GetComponentInChildren<AimInvokeStuff>().invoke();
                 }
 
                 Destroy(CommonUtil.collectingStuff);

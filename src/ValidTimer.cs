@@ -13,6 +13,8 @@ public class ValidTimer : MonoBehaviour {
         gameObject.active = false;
         // activeTime is counted in seconds from this moment, when the object deactivates itself.
         currentTime = Time.time;
+        // An inactive object gets no Update, so the scene's start component counts the time.
+        CommonUtil.commonUtilMono.StartCoroutine(DelayToInvoke.DelayToInvokeDo(() => gameObject.SetActiveRecursively(true), activeTime));
     }
     
 	void Update () {

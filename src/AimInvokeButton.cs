@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class AimInvokeButton : MonoBehaviour {
+
+	public enum AimInvokeButtonType {
+		typeStuffCollectable,
+		typeDialog,
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Base of the pop-up panels.
+/// </summary>
+public class PopUpWindow : MonoBehaviour {
+}
