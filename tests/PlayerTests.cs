@@ -55,7 +55,13 @@ public class PlayerTests
         GameObject gun = TestScene.Box("Gun", new Vector3(0, 0, 9), Vector3.one, true);
         gun.AddComponent<MeshRenderer>();
         gun.AddComponent<GunCollectable>().GunNo = 3;
-        TestScene.Box("Water", new Vector3(0, 0, 12), Vector3.one, true).AddComponent<WaterDeadly>();
+        TestScene.Box("Crate", new Vector3(0, 0, 12), Vector3.one, true).AddComponent<UserInteractiveStudff>();
+        int callbacks = 0;
+        TestScene.Box("Invoker", new Vector3(0, 0, 14), Vector3.one, true).AddComponent<CollideInvoker>().SetMyDelegate(() => callbacks++);
+        GameObject hidden = new GameObject("Hidden");
+        hidden.SetActive(false);
+        TestScene.Box("Trigger", new Vector3(0, 0, 16), Vector3.one, true).AddComponent<ColliderTrigger>().gameObjects = new[] { hidden };
+        TestScene.Box("Water", new Vector3(0, 0, 18), Vector3.one, true).AddComponent<WaterDeadly>();
         Engine.RunFrames(1);
         Assert.NotNull(gun.transform.Find("Sniper(Clone)"));
         Assert.False(gun.GetComponent<MeshRenderer>().enabled);
@@ -78,7 +84,13 @@ public class PlayerTests
         Assert.Equal(3, CommonUtil.currentWeaponNO);
         Assert.False(CommonUtil.isLevelEnded);
 
-        WalkTo(12.5f);
+        WalkTo(16.5f);
+        Assert.Equal(1, CommonUtil.collectedStuffCount);
+        Assert.Equal(1, callbacks);
+        Assert.True(hidden.activeSelf);
+        Assert.False(CommonUtil.isLevelEnded);
+
+        WalkTo(18.5f);
         Assert.True(CommonUtil.isLevelEnded);
         Assert.Equal(PanelSummary.FailReason.youWereDrownedByDeadlyWater, PanelSummary.failReason);
     }
