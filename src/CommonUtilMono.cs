@@ -29,8 +29,9 @@ public class CommonUtilMono : MonoBehaviour {
 		TextAsset table = Resources.Load("Data/WeaponInfo") as TextAsset;
 		string[] lines = table.text.Split('\n');
 		for(int i = 1; i < lines.Length; i++) {
-			if(lines[i].Trim().Length == 0) continue;
-			string[] c = lines[i].Trim().Split(',');
+			string line = lines[i].Trim();
+			if(line.Length == 0) continue;
+			string[] c = line.Split(',');
 			weaponObj.weaponInfos.Add(new Weapon(c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11],
 				c[12], c[13], c[14], c[15], c[16], c[17], c[18], c[19], c[20], c[21], c[22]));
 		}

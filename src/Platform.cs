@@ -31,7 +31,7 @@ public class Platform {
 	}
 
 	public static void SetBonusCount () {
-		PlayerPrefs.SetInt(keyBonusCount, PlayerPrefs.GetInt(keyBonusCount, 0) + 1);
+		CommonUtil.PlayerPrefsIntPlus(keyBonusCount, 1);
 		PlayerPrefs.SetInt(keyBonusDay, Today());
 		PlayerPrefs.Save();
 	}

@@ -32,7 +32,7 @@ public abstract class UITweener : MonoBehaviour
 	public void SetOnFinished(System.Action del) => onFinished = del;
 	public void PlayForward() { tweenFactor = 0; enabled = true; }
 	protected abstract void Sample(float factor);
-	protected void Restart(float d) { duration = d; tweenFactor = 0; enabled = true; }
+	protected static T Begin<T>(GameObject go, float d) where T : UITweener { var t = go.AddMissingComponent<T>(); t.duration = d; t.PlayForward(); return t; }
 	void Update()
 	{
 		tweenFactor = duration > 0 ? Mathf.Clamp01(tweenFactor + Time.deltaTime / duration) : 1;
@@ -49,8 +49,8 @@ public class TweenPosition : UITweener
 	protected override void Sample(float f) => transform.localPosition = Vector3.Lerp(from, to, f);
 	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
 	{
-		var t = go.AddMissingComponent<TweenPosition>();
-		t.from = t.transform.localPosition; t.to = pos; t.Restart(duration);
+		var t = Begin<TweenPosition>(go, duration);
+		t.from = t.transform.localPosition; t.to = pos;
 		return t;
 	}
 }
@@ -61,8 +61,8 @@ public class TweenRotation : UITweener
 	protected override void Sample(float f) => transform.localRotation = Quaternion.Slerp(from, to, f);
 	public static TweenRotation Begin(GameObject go, float duration, Quaternion rot)
 	{
-		var t = go.AddMissingComponent<TweenRotation>();
-		t.from = t.transform.localRotation; t.to = rot; t.Restart(duration);
+		var t = Begin<TweenRotation>(go, duration);
+		t.from = t.transform.localRotation; t.to = rot;
 		return t;
 	}
 }
