@@ -67,7 +67,7 @@ public class CrossHair : MonoBehaviour {
 	void fns(){
 		
 		
-		Destroy(tween);
+		DestroyImmediate(tween);
 		
 		tween2 = TweenPosition.Begin(this.gameObject,0.05f,-gunShake);
 		// The arms snap back as the second tween starts and again when it finishes.

@@ -49,6 +49,26 @@ public class SceneFlowTests
     }
 
     [Fact]
+    public void CrossHairKickTweensUpThenToTheOppositeOffset()
+    {
+        TestScene.Empty();
+        CrossHair crossHair = new GameObject("CrossHair").AddComponent<CrossHair>();
+        crossHair.left = new GameObject("Left").AddComponent<UISprite>();
+        crossHair.right = new GameObject("Right").AddComponent<UISprite>();
+        crossHair.up = new GameObject("Up").AddComponent<UISprite>();
+        crossHair.down = new GameObject("Down").AddComponent<UISprite>();
+        Engine.RunFrames(1);
+
+        crossHair.xShake();
+        Assert.Equal(new Vector3(-40, 0, 0), crossHair.left.transform.localPosition);
+        Engine.RunFrames(7);
+        Assert.Equal(new Vector3(0, 70, 0), crossHair.transform.localPosition);
+        Assert.Equal(Vector3.zero, crossHair.left.transform.localPosition);
+        Engine.RunFrames(3);
+        Assert.Equal(new Vector3(0, -70, 0), crossHair.transform.localPosition);
+    }
+
+    [Fact]
     public void HomeStartButtonLoadsPreSceneAndADragSpins()
     {
         TestScene.Empty();
