@@ -52,11 +52,11 @@ public class CrossHair : MonoBehaviour {
 		
 		gunShake = new Vector3(0,70,0);
 		
-		// Kick: the crosshair tweens to 70 up over 0.13 s, then fns tweens it to the opposite
-		// offset.
+		// Kick: the crosshair tweens to 70 up over 0.13 s, then OnKickFinished tweens it to the
+		// opposite offset.
 		tween = TweenPosition.Begin(this.gameObject,0.13f,gunShake);
 		tween.PlayForward();
-		tween.SetOnFinished(fns);
+		tween.SetOnFinished(OnKickFinished);
 		enlarge ();
 		
 
@@ -64,7 +64,7 @@ public class CrossHair : MonoBehaviour {
 		
 	}
 	
-	void fns(){
+	void OnKickFinished(){
 		
 		
 		DestroyImmediate(tween);
@@ -72,14 +72,14 @@ public class CrossHair : MonoBehaviour {
 		tween2 = TweenPosition.Begin(this.gameObject,0.05f,-gunShake);
 		// The arms snap back as the second tween starts and again when it finishes.
 		restore ();
-		tween2.SetOnFinished(eeekkd);
+		tween2.SetOnFinished(OnReturnFinished);
 		
 		tween2.PlayForward ();
 		
 		Debug.Log ("ahahah");
 	}
 
-	void eeekkd(){
+	void OnReturnFinished(){
 		restore ();
 	}
 	
