@@ -95,7 +95,7 @@ public class CommonUtil {
 	/// <summary>
 	/// Hurts every StuffHurtable but self that stands within radius of pos.
 	/// </summary>
-	public static void Explord(GameObject self, Vector3 pos, float radius, int power, bool isTransmit) {
+	public static void Explode(GameObject self, Vector3 pos, float radius, int power, bool isTransmit) {
 		foreach(StuffHurtable s in Object.FindObjectsOfType(typeof(StuffHurtable))) {
 			if(s.gameObject == self) continue;
 			if(Vector3.Distance(s.transform.position, pos) <= radius) {

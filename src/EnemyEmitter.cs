@@ -1,7 +1,7 @@
 using UnityEngine;
 public class EnemyEmitter : MonoBehaviour
 {
-    protected bool isEmmitting;
+    protected bool isEmitting;
     public bool isFindTargetByDefault;
 
     protected float startTime;

@@ -25,16 +25,16 @@ public class EnemyEmitterSingleType : EnemyEmitter
         currentEnemy = 0;
         int aiConfigNO = -1;
         startTime = Time.time;
-        isEmmitting = true;
+        isEmitting = true;
     }
 
     void FixedUpdate()
     {
-        if (isEmmitting)
+        if (isEmitting)
         {
             if (currentEnemy >= wholeGroupCount)
             {
-                isEmmitting = false;
+                isEmitting = false;
                 Destroy(gameObject);
                 return;
             }

@@ -20,11 +20,11 @@ public class HandMine : MonoBehaviour {
 			Instantiate(explode,gameObject.transform.position,Quaternion.identity);
 			CommonUtil.commonUtilMono.commonAudioSource3D.PlayOneShotOnEnvironment ( transform.position,audioClipHandmineExplode);
 
-			// The position is saved before Destroy, and the Explord call below uses that copy.
+			// The position is saved before Destroy, and the Explode call below uses that copy.
 			Vector3 oPos = gameObject.transform.position;
 			Destroy(gameObject);
 
-			CommonUtil.Explord(gameObject ,oPos,area,800,true);//这种不能加载到要销毁的对象里面 因为会变成隐藏状态
+			CommonUtil.Explode(gameObject ,oPos,area,800,true);//这种不能加载到要销毁的对象里面 因为会变成隐藏状态
 		},3));
 	}
 

@@ -85,7 +85,7 @@ public class OilDrum : StuffHurtable {
 		Quaternion r = Quaternion.FromToRotation(Vector3.up,Vector3.up);
 		Vector3 oPos = gameObject.transform.position;
 
-		CommonUtil.Explord(gameObject ,oPos,explodeRadius,explodePower,true);
+		CommonUtil.Explode(gameObject ,oPos,explodeRadius,explodePower,true);
 
 		if(onOilDrumExplodeDelegate!=null){
 			onOilDrumExplodeDelegate.Do();

@@ -4,7 +4,7 @@ public class Player : StuffHurtable {
 
 	public float userSpeed;
 	public float damageDefense;
-	Vector3 playerScalOrigin;
+	Vector3 playerScaleOrigin;
 	public UISlider myBloodBar;
 	GameObject playerCorpse;
 
@@ -16,7 +16,7 @@ public class Player : StuffHurtable {
 	// Use this for initialization
 	void Start () {
 		InitBlood ();
-		playerScalOrigin = CommonUtil.player.transform.localScale;
+		playerScaleOrigin = CommonUtil.player.transform.localScale;
 		mainCameraPositionOrigin = Camera.mainCamera.transform.localPosition;
 		mainCameraRotationOrigin = Camera.mainCamera.transform.rotation;
 	}
