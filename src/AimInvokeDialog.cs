@@ -23,7 +23,7 @@ public class AimInvokeDialog : AimInvokeStuff {
 				// Each child collider gets its own concrete target that copies type, label, valid
 				// flag and this object's name as topParent.
 				foreach(Collider col in GetComponentsInChildren<Collider>()) {
-			col.gameObject.AddMissingComponent<AimInvokeStuffConcrete>();;
+			col.gameObject.AddMissingComponent<AimInvokeStuffConcrete>();
 			col.gameObject.GetComponent<AimInvokeStuffConcrete>().type = AimInvokeButton.AimInvokeButtonType.typeDialog;
 			col.gameObject.GetComponent<AimInvokeStuffConcrete>().text = text;
 			col.gameObject.GetComponent<AimInvokeStuffConcrete>().topParent = gameObject.name ;

@@ -40,8 +40,7 @@ public class AreaCastRandomPositionEnemyEmitter : CastGenerator
             {
                 // Enemy path; each of the count passes breeds one enemy.
                 GenerateStuff(center + random, Vector3.down);
-                int aiConfigNO = emitData.aiConfigNO;
-                CommonUtil.commonUtilMono.BreedEnemy(false, emitData.isCyclicWalk, emitData.waypoints, aiConfigNO, emitData.template,
+                CommonUtil.commonUtilMono.BreedEnemy(false, emitData.isCyclicWalk, emitData.waypoints, emitData.aiConfigNO, emitData.template,
                     hit.point, enemyType, 1, true, false, emitData.attackTarget);
             }
             

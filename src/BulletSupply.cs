@@ -19,7 +19,6 @@ public class BulletSupply : MonoBehaviour {
 		// Only the Player tag triggers; callbacks, sound and sign all run before the object is
 		// destroyed.
 		if(!(collider.gameObject.CompareTag("Player")))return;
-		Weapon w = CommonUtil.weaponObj.weaponInfos[CommonUtil.currentWeaponNO];
 		
 		// Spare holders are refilled for every weapon, not only the current one.
 		foreach(Weapon w1 in CommonUtil.weaponObj.weaponInfos) {

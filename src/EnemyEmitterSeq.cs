@@ -68,8 +68,7 @@ public class EnemyEmitterSeq : EnemyEmitter
 
     void InvokeEachMonster()
     {
-        int aiConfigNO = emitData.aiConfigNO;
-        CommonUtil.commonUtilMono.BreedEnemy(isFindTargetByDefault, emitData.isCyclicWalk, emitData.waypoints, aiConfigNO, emitData.template,
+        CommonUtil.commonUtilMono.BreedEnemy(isFindTargetByDefault, emitData.isCyclicWalk, emitData.waypoints, emitData.aiConfigNO, emitData.template,
             transform.position, enemyNodes[currentEnemy].type, 1, false, true, emitData.attackTarget);
         // The index advances once per call, so at most one enemy goes out per FixedUpdate.
         currentEnemy++;

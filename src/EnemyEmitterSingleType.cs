@@ -23,7 +23,6 @@ public class EnemyEmitterSingleType : EnemyEmitter
     public void Init()
     {
         currentEnemy = 0;
-        int aiConfigNO = -1;
         startTime = Time.time;
         isEmitting = true;
     }
@@ -71,8 +70,7 @@ public class EnemyEmitterSingleType : EnemyEmitter
     {
         // The count advances before breeding, so a tick emits at most one enemy.
         currentEnemy++;
-        int aiConfigNO = emitData.aiConfigNO;
-        CommonUtil.commonUtilMono.BreedEnemy(isFindTargetByDefault, emitData.isCyclicWalk, emitData.waypoints, aiConfigNO, emitData.template,
+        CommonUtil.commonUtilMono.BreedEnemy(isFindTargetByDefault, emitData.isCyclicWalk, emitData.waypoints, emitData.aiConfigNO, emitData.template,
             transform.position, enemyType, 1,false,true, emitData.attackTarget);        
     }
 }

@@ -41,7 +41,6 @@ public class HandMine : MonoBehaviour {
 		rigidbody.angularVelocity = new Vector3(Random.Range(-180,180),Random.Range(-180,180),Random.Range(-180,180));
 		rigidbody.AddForce( playerTransform.forward*300);//加点惯性  不然脱落太难
 		StartCoroutine(DelayToInvoke.DelayToInvokeDo(()=>{
-			Vector3 oPos = gameObject.transform.position;
 			Destroy(gameObject);
 		},2));
 	}

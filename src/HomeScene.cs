@@ -29,7 +29,7 @@ public class HomeScene : MonoBehaviour {
 
 	void ButtonClick(GameObject button) {
 		Vector3 targetPos = new Vector3(0,360,0);
-		TweenRotation tween = TweenRotation.Begin(button,1,Quaternion.Euler(targetPos));
+		TweenRotation.Begin(button,1,Quaternion.Euler(targetPos));
 		// The level load follows at once, so the one-second spin does not hold back the scene
 		// change.
 		Application.LoadLevel("PreScene");

@@ -82,10 +82,7 @@ public class OilDrum : StuffHurtable {
 		Instantiate(explode,transform.position,Quaternion.identity);
 		CommonUtil.commonUtilMono.commonAudioSource3D.PlayOneShotOnEnvironment ( transform.position,audioClipOilDrumExplode);
 
-		Quaternion r = Quaternion.FromToRotation(Vector3.up,Vector3.up);
-		Vector3 oPos = gameObject.transform.position;
-
-		CommonUtil.Explode(gameObject ,oPos,explodeRadius,explodePower,true);
+		CommonUtil.Explode(gameObject ,transform.position,explodeRadius,explodePower,true);
 
 		if(onOilDrumExplodeDelegate!=null){
 			onOilDrumExplodeDelegate.Do();
