@@ -94,7 +94,7 @@ public class LevelInfo : ICloneable
             speaker = MyUILabel.Talker.player;
         }
         this.levelDetail = levelDetail;
-        this.has_npc = (int.Parse(has_npc) == 1 ? true : false);
+        this.has_npc = int.Parse(has_npc) == 1;
     }
 
     /// <summary>

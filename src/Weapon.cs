@@ -34,7 +34,7 @@ public class Weapon
         this.id = int.Parse(id);
         this.type = int.Parse(type);
         this.modelName = modelName;
-        this.isSupportSnipe = (int.Parse(isSupportSnipe) == 1 ? true : false);
+        this.isSupportSnipe = int.Parse(isSupportSnipe) == 1;
         // Parsed with int.Parse, so a decimal cell like "12.5" throws even though the field is a
         // float.
         this.range = int.Parse(range);
@@ -63,6 +63,6 @@ public class Weapon
         this.outterName = outterName;
         this.rank = int.Parse(rank);
         // Only exactly 1 enables this flag; any other number gives false.
-        this.hasNextWeapon = int.Parse(hasNextWeapon) == 1 ? true : false;
+        this.hasNextWeapon = int.Parse(hasNextWeapon) == 1;
     }
 }
