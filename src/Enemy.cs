@@ -20,9 +20,9 @@ public class Enemy : StuffHurtable {
 	// Set by BreedEnemy, which counts the enemy as valid.
 	public bool isBred;
 
-	public void InitEnemy(int b, float speedRate2) {
-		InitBlood(b);
-		speedRate = speedRate2;
+	public void InitEnemy(int wholeBlood, float speedRate) {
+		InitBlood(wholeBlood);
+		this.speedRate = speedRate;
 	}
 
 	public void SetAppendentAngle () {

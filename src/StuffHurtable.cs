@@ -18,8 +18,8 @@ public class StuffHurtable : MonoBehaviour {
 		isValid = true;
 	}
 
-	public void InitBlood (float b) {
-		wholeBlood = b;
+	public void InitBlood (float wholeBlood) {
+		this.wholeBlood = wholeBlood;
 		InitBlood();
 	}
 
